@@ -2,7 +2,9 @@
 // no Jet engine: it hands each call on to SQLite through Mono.Data.Sqlite. The "Data Source" of
 // the connection string is the SQLite file (backslashes are folder separators, as on Windows);
 // Provider and the database password are not checked, since SQLite has none. Jet's SQL is taken
-// as the add-in sends it: Yes and No are true and false, and Len() is the text's length.
+// as the add-in sends it: Yes and No are true and false, and Len() is the text's length. Jet's
+// saved queries, which CommandType.StoredProcedure runs by name, are the rows of the table
+// savedQueries (name, sqlText), their parameters bound in order to the ? markers of sqlText.
 // Compiled into norbeNo, where these types take the place of System.Data's own.
 using System;
 using System.Collections.Generic;
@@ -18,6 +20,8 @@ namespace System.Data.OleDb
     /// </summary>
     public class OleDbException : Exception
     {
+        internal const String Engine = "Microsoft JET Database Engine";
+
         public OleDbException(String message, String source)
             : base(message)
         {
@@ -71,7 +75,7 @@ namespace System.Data.OleDb
         public void Open()
         {
             if (!File.Exists(_path))
-                throw new OleDbException("Could not find file '" + _path + "'.", "Microsoft JET Database Engine");
+                throw new OleDbException("Could not find file '" + _path + "'.", OleDbException.Engine);
             _connection = new SqliteConnection("Data Source=" + _path + ";FailIfMissing=True");
             OleDbException.Run(() => { _connection.Open(); return 0; });
         }
@@ -178,15 +182,25 @@ namespace System.Data.OleDb
         }
 
         /// <summary>
-        /// The SQLite command that does this command's work: Jet's SQL translated, and the
-        /// parameters bound in order.
+        /// The SQLite command that does this command's work: Jet's SQL, or that of the saved
+        /// query of this name, translated, and the parameters bound in order.
         /// </summary>
         internal SqliteCommand ToSqlite()
         {
             if (_connection == null || _connection.State != ConnectionState.Open)
                 throw new InvalidOperationException("The connection is not open.");
+            String sql = _commandText;
+            if (_commandType == CommandType.StoredProcedure)
+            {
+                SqliteCommand lookup = _connection.Connection.CreateCommand();
+                lookup.CommandText = "SELECT sqlText FROM savedQueries WHERE name = ?";
+                lookup.Parameters.Add(new SqliteParameter { Value = _commandText });
+                sql = OleDbException.Run(() => lookup.ExecuteScalar()) as String;
+                if (sql == null)
+                    throw new OleDbException("There is no saved query named '" + _commandText + "'.", OleDbException.Engine);
+            }
             SqliteCommand command = _connection.Connection.CreateCommand();
-            command.CommandText = FromJet(_commandText);
+            command.CommandText = FromJet(sql);
             foreach (OleDbParameter parameter in _parameters)
                 command.Parameters.Add(new SqliteParameter { Value = parameter.Value });
             return command;
