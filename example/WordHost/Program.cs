@@ -23,7 +23,7 @@ namespace WordHost
                 String line = paragraph.Format.Alignment + (paragraph.Format.RightToLeft ? " RTL: " : " LTR: ");
                 foreach (Range run in paragraph.Runs)
                 {
-                    String marks = (run.Bold == 1 ? "**" : "") + (run.Italic == 1 ? "*" : "");
+                    String marks = (run.Font.Bold == 1 ? "**" : "") + (run.Font.Italic == 1 ? "*" : "");
                     line += marks + run.Text + marks;
                 }
                 Console.WriteLine(line);

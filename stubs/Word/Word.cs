@@ -86,7 +86,7 @@ namespace Microsoft.Office.Interop.Word
     }
 
     /// <summary>
-    /// A run of text with the Bold and Italic (1 on, 0 off) in force when it was typed.
+    /// A run of text with the font in force when it was typed.
     /// </summary>
     public class Range
     {
@@ -97,23 +97,15 @@ namespace Microsoft.Office.Interop.Word
             set { _text = value; }
         }
 
-        private Int32 _bold;
-        public Int32 Bold
+        private Font _font = new Font();
+        public Font Font
         {
-            get { return _bold; }
-            set { _bold = value; }
-        }
-
-        private Int32 _italic;
-        public Int32 Italic
-        {
-            get { return _italic; }
-            set { _italic = value; }
+            get { return _font; }
         }
     }
 
     /// <summary>
-    /// The font in force for what is typed next.
+    /// A font: Bold and Italic are 1 on, 0 off.
     /// </summary>
     public class Font
     {
@@ -166,8 +158,8 @@ namespace Microsoft.Office.Interop.Word
         {
             Range run = new Range();
             run.Text = text;
-            run.Bold = _font.Bold;
-            run.Italic = _font.Italic;
+            run.Font.Bold = _font.Bold;
+            run.Font.Italic = _font.Italic;
             Current.Runs.Add(run);
         }
 

@@ -87,7 +87,7 @@ namespace norbeNo.Tests
         private String[] Document()
         {
             return _word.ActiveDocument.Paragraphs.Select(p => p.Format.Alignment.ToString().Substring(16) + (p.Format.RightToLeft ? " RTL: " : " LTR: ")
-                + String.Concat(p.Runs.Select(r => r.Bold == 1 && r.Italic == 1 ? "***" + r.Text + "***" : r.Text))).ToArray();
+                + String.Concat(p.Runs.Select(r => r.Font.Bold == 1 && r.Font.Italic == 1 ? "***" + r.Text + "***" : r.Text))).ToArray();
         }
 
         [Fact]
