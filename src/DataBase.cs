@@ -290,11 +290,11 @@ namespace norbeNo
         #endregion
         #region PARAMETERs function
         /// <summary>
-        /// On failure this returns whatever dReader already held from an earlier call, which may be
-        /// null.
+        /// On failure this returns null, not a reader left from an earlier call.
         /// </summary>
         public OleDbDataReader GetDataSet(string[] parmaName, string[] parmaValue, string StoredProcedureName)
         {
+            dReader = null;
             try
             {
                 OleDbCommand cmd = new OleDbCommand(StoredProcedureName, myCon);

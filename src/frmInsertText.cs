@@ -148,10 +148,11 @@ namespace norbeNo
             cboWorkType.DataSource = ConvertToDataTable(Cache.LstWorkType);
             cboWorkType.DisplayMember = "GroupTitle";
             cboWorkType.ValueMember = "Id";
-            // Index 1 is the second work type in title order, so the form needs at least two
-            // mainGroup rows; with fewer this setter throws. Setting it raises
-            // SelectedIndexChanged, which fills the book list before the form is shown.
-            cboWorkType.SelectedIndex = 1;
+            // Index 1 is the second work type in title order, or the only one when there are
+            // fewer. Setting it raises SelectedIndexChanged, which fills the book list before the
+            // form is shown; clearing it first raises it for an only work type, already selected.
+            cboWorkType.SelectedIndex = -1;
+            cboWorkType.SelectedIndex = Math.Min(1, cboWorkType.Items.Count - 1);
 
             // The data readers above are all closed before the connection is closed.
             db.close();
@@ -364,6 +365,7 @@ namespace norbeNo
             {
                 MessageBox.Show("Please select some Chapter/Poem from List", "Talsania's Poetry",
                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                db.close();
                 return;
             }
 
@@ -377,9 +379,11 @@ namespace norbeNo
                     txtAlignment = txtAlignment + Convert.ToInt64(this.lvTranslation.CheckedItems[t].SubItems[2].Text) + ",";
                 }
                 // Strips the trailing comma, e.g. "(4,9," becomes "(4,9". With nothing checked the
-                // string is just "(" and is left as it is.
+                // string is just "(" and gets the 0 of no book, as when translations are off.
                 if (txtAlignment.Length > 1)
                     txtAlignment = txtAlignment.Substring(0, txtAlignment.Length - 1);
+                else
+                    txtAlignment += "0";
                 txtAlignment += ")";
             }
             else
@@ -467,9 +471,9 @@ namespace norbeNo
                     }
                     app.Selection.TypeParagraph();
 
-                    // txtAlignment is "(0)" when translations are off, "(id,id)" when some are
-                    // checked, and "()" when the box is ticked but none are checked. For example,
-                    // checked ids 4 and 9 give "(4,9)".
+                    // txtAlignment is "(0)" when translations are off or none are checked, and
+                    // "(id,id)" when some are checked. For example, checked ids 4 and 9 give
+                    // "(4,9)".
                     strQry = @"SELECT Id, titleChapter,len(txtData) AS lenTxtData1, txtData, contribution, directionRTL, bookNameId FROM chapterData WHERE Original=No AND chapterGroupId=" + Convert.ToInt64(lvChapters.CheckedItems[selectedChapter].SubItems[1].Text) + " AND bookNameId IN " + txtAlignment;
                     // reader2 is opened while reader is still open on the same DataBase object, so
                     // the connection must allow two open readers.
@@ -536,6 +540,7 @@ namespace norbeNo
                 }
                 reader.Close();
             }
+            db.close();
 
             MessageBox.Show("Data Inserted to in Document", "Talsania's Work",
                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -2,9 +2,10 @@
 // no Jet engine: it hands each call on to SQLite through Mono.Data.Sqlite. The "Data Source" of
 // the connection string is the SQLite file (backslashes are folder separators, as on Windows);
 // Provider and the database password are not checked, since SQLite has none. Jet's SQL is taken
-// as the add-in sends it: Yes and No are true and false, and Len() is the text's length. Jet's
-// saved queries, which CommandType.StoredProcedure runs by name, are the rows of the table
-// savedQueries (name, sqlText), their parameters bound in order to the ? markers of sqlText.
+// as the add-in sends it: Yes and No are true and false, Len() is the text's length, and an empty
+// IN () list is a syntax error. Jet's saved queries, which CommandType.StoredProcedure runs by
+// name, are the rows of the table savedQueries (name, sqlText), their parameters bound in order
+// to the ? markers of sqlText.
 // Compiled into norbeNo, where these types take the place of System.Data's own.
 using System;
 using System.Collections.Generic;
@@ -207,8 +208,8 @@ namespace System.Data.OleDb
         }
 
         /// <summary>
-        /// Jet's Yes, No and Len() in SQLite's words; quoted strings and [names] are left as
-        /// they are.
+        /// Jet's Yes, No and Len() in SQLite's words, and Jet's error for an empty IN (); quoted
+        /// strings and [names] are left as they are.
         /// </summary>
         private static String FromJet(String sql)
         {
@@ -236,6 +237,8 @@ namespace System.Data.OleDb
                         word = "0";
                     else if (word.Equals("Len", StringComparison.OrdinalIgnoreCase) && sql.Substring(i).TrimStart().StartsWith("("))
                         word = "length";
+                    else if (word.Equals("IN", StringComparison.OrdinalIgnoreCase) && sql.Substring(i).Replace(" ", "").StartsWith("()"))
+                        throw new OleDbException("Syntax error in query expression '" + sql.Substring(start) + "'.", OleDbException.Engine);
                     result.Append(word);
                 }
                 else

@@ -114,8 +114,11 @@ namespace norbeNo.Tests
             Assert.False(reader.Read());
             reader.Close();
 
-            // An unknown name: the grid call hands back an empty table, GetReader the error.
+            // An unknown name: the grid call hands back an empty table, GetDataSet null even after
+            // an earlier query, GetReader the error.
             Assert.Equal(0, db.GetDataSetforGrid(names, values, "noSuchQuery").Rows.Count);
+            Assert.True(db.query("SELECT * FROM savedNotes"));
+            Assert.Null(db.GetDataSet(names, values, "noSuchQuery"));
             Exception unknown = Assert.ThrowsAny<Exception>(() => db.GetReader(names, values, "noSuchQuery"));
             Assert.Equal("OleDbException", unknown.GetType().Name);
         }

@@ -156,6 +156,19 @@ namespace norbeNo.Tests
         }
 
         [Fact]
+        public void InsertWithTranslationTickedAndNoneCheckedTypesTheOriginalOnly()
+        {
+            RunCommand(form =>
+            {
+                Control<ListView>(form, "lvChapters").Items[0].Checked = true;
+                Control<CheckBox>(form, "chkTranslation").Checked = true;
+                Control<Button>(form, "btnInsert").PerformClick();
+            });
+            Assert.Equal(new[] { "Talsania's Work" }, _messages);
+            Assert.Equal(new[] { "Left LTR: ", "Right RTL: چراغ جلتا ہے", "Right RTL: " }, Document());
+        }
+
+        [Fact]
         public void InsertWithNoChapterCheckedWarnsAndTypesNothing()
         {
             RunCommand(form => Control<Button>(form, "btnInsert").PerformClick());
