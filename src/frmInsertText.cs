@@ -356,7 +356,7 @@ namespace norbeNo
             string title, contribution;
             bool dirctionRTL;
             int size;
-            string txtAlignment = "(";
+            string translationIds = "(";
             
 
             // ActiveDocument is read above this check, so the Interop call runs first.
@@ -376,19 +376,19 @@ namespace norbeNo
                     // Column 2 of lvTranslation holds the bookNames Id. Converting it to Int64
                     // before appending keeps the IN list numeric, so only digits reach the query
                     // text.
-                    txtAlignment = txtAlignment + Convert.ToInt64(this.lvTranslation.CheckedItems[t].SubItems[2].Text) + ",";
+                    translationIds = translationIds + Convert.ToInt64(this.lvTranslation.CheckedItems[t].SubItems[2].Text) + ",";
                 }
                 // Strips the trailing comma, e.g. "(4,9," becomes "(4,9". With nothing checked the
                 // string is just "(" and gets the 0 of no book, as when translations are off.
-                if (txtAlignment.Length > 1)
-                    txtAlignment = txtAlignment.Substring(0, txtAlignment.Length - 1);
+                if (translationIds.Length > 1)
+                    translationIds = translationIds.Substring(0, translationIds.Length - 1);
                 else
-                    txtAlignment += "0";
-                txtAlignment += ")";
+                    translationIds += "0";
+                translationIds += ")";
             }
             else
             {
-                txtAlignment = "(0)";
+                translationIds = "(0)";
             }
 
             long bookNameId;
@@ -471,10 +471,10 @@ namespace norbeNo
                     }
                     app.Selection.TypeParagraph();
 
-                    // txtAlignment is "(0)" when translations are off or none are checked, and
+                    // translationIds is "(0)" when translations are off or none are checked, and
                     // "(id,id)" when some are checked. For example, checked ids 4 and 9 give
                     // "(4,9)".
-                    strQry = @"SELECT Id, titleChapter,len(txtData) AS lenTxtData1, txtData, contribution, directionRTL, bookNameId FROM chapterData WHERE Original=No AND chapterGroupId=" + Convert.ToInt64(lvChapters.CheckedItems[selectedChapter].SubItems[1].Text) + " AND bookNameId IN " + txtAlignment;
+                    strQry = @"SELECT Id, titleChapter,len(txtData) AS lenTxtData1, txtData, contribution, directionRTL, bookNameId FROM chapterData WHERE Original=No AND chapterGroupId=" + Convert.ToInt64(lvChapters.CheckedItems[selectedChapter].SubItems[1].Text) + " AND bookNameId IN " + translationIds;
                     // reader2 is opened while reader is still open on the same DataBase object, so
                     // the connection must allow two open readers.
                     OleDbDataReader reader2 = db.GetDataReaders(strQry);
