@@ -354,7 +354,7 @@ namespace norbeNo
 
             long id;
             string title, contribution;
-            bool dirctionRTL;
+            bool directionRTL;
             int size;
             string translationIds = "(";
             
@@ -409,9 +409,9 @@ namespace norbeNo
                     // The buffer is sized from len(txtData) returned by the same query, so the
                     // whole memo field is read in one call; a null txtData makes len() null and
                     // the Convert above throws.
-                    long someLong = reader.GetChars(3, 0, sectionTyped1, 0, size);
+                    reader.GetChars(3, 0, sectionTyped1, 0, size);
                     contribution = reader["contribution"].ToString();
-                    dirctionRTL = Convert.ToBoolean(reader["directionRTL"].ToString());
+                    directionRTL = Convert.ToBoolean(reader["directionRTL"].ToString());
                     bookNameId = Convert.ToInt64(reader["bookNameId"].ToString());
 
                     // Every block starts on a new paragraph so that the RtlPara or LtrPara below
@@ -422,7 +422,7 @@ namespace norbeNo
                     // reference line throws.
                     bookNames bookName = Cache.LstBookNames.ToList().Find(x => x.Id.Equals(bookNameId));
 
-                    if (dirctionRTL)
+                    if (directionRTL)
                     {
                         // Right-to-left paragraphs are right-aligned, and their reference is
                         // left-aligned on a new paragraph; left-to-right text mirrors this.
@@ -484,16 +484,16 @@ namespace norbeNo
                         title = reader2["titleChapter"].ToString();
                         size = Convert.ToInt32(reader2["lenTxtData1"].ToString());
                         char[] sectionTyped2 = new char[size];
-                        long someLong1 = reader2.GetChars(3, 0, sectionTyped2, 0, size);
+                        reader2.GetChars(3, 0, sectionTyped2, 0, size);
                         contribution = reader2["contribution"].ToString();
-                        dirctionRTL = Convert.ToBoolean(reader2["directionRTL"].ToString());
+                        directionRTL = Convert.ToBoolean(reader2["directionRTL"].ToString());
                         bookNameId = Convert.ToInt64(reader2["bookNameId"].ToString());
 
                         app.Selection.TypeParagraph();
                         txtBody = new string(sectionTyped2);
                         bookName = Cache.LstBookNames.ToList().Find(x => x.Id.Equals(bookNameId));
 
-                        if (dirctionRTL)
+                        if (directionRTL)
                         {
                             app.Selection.RtlPara();
                             app.Selection.ParagraphFormat.Alignment = WdParagraphAlignment.wdAlignParagraphRight;
