@@ -292,7 +292,7 @@ namespace norbeNo
         /// <summary>
         /// On failure this returns null, not a reader left from an earlier call.
         /// </summary>
-        public OleDbDataReader GetDataSet(string[] parmaName, string[] parmaValue, string StoredProcedureName)
+        public OleDbDataReader GetDataSet(string[] paramName, string[] paramValue, string StoredProcedureName)
         {
             dReader = null;
             try
@@ -302,13 +302,13 @@ namespace norbeNo
                 // Parameters are added only when both arrays are non-empty and of equal length.
                 // Otherwise the procedure runs with no parameters and no error. Null arrays throw
                 // inside the try.
-                if (parmaName.Length > 0 && parmaName.Length == parmaValue.Length)
+                if (paramName.Length > 0 && paramName.Length == paramValue.Length)
                 {
-                    for (int i = 0; i < parmaName.Length; i++)
+                    for (int i = 0; i < paramName.Length; i++)
                     {
                         // Names get an "@" prefix. OleDb binds parameters by position, so the
                         // array order must match the procedure's parameter order.
-                        cmd.Parameters.Add(new OleDbParameter("@" + parmaName[i], parmaValue[i]));
+                        cmd.Parameters.Add(new OleDbParameter("@" + paramName[i], paramValue[i]));
                     }
                 }
                 dReader = cmd.ExecuteReader();
@@ -324,18 +324,18 @@ namespace norbeNo
         /// <summary>
         /// Errors are written to the console and an empty or partly filled table is returned.
         /// </summary>
-        public DataTable GetDataSetforGrid(string[] parmaName, string[] parmaValue, string StoredProcedureName)
+        public DataTable GetDataSetforGrid(string[] paramName, string[] paramValue, string StoredProcedureName)
         {
             DataTable dtable = new DataTable();
             try
             {
                 OleDbCommand cmd = new OleDbCommand(StoredProcedureName, myCon);
                 cmd.CommandType = CommandType.StoredProcedure;
-                if (parmaName.Length > 0 && parmaName.Length == parmaValue.Length)
+                if (paramName.Length > 0 && paramName.Length == paramValue.Length)
                 {
-                    for (int i = 0; i < parmaName.Length; i++)
+                    for (int i = 0; i < paramName.Length; i++)
                     {
-                        cmd.Parameters.Add(new OleDbParameter("@" + parmaName[i], parmaValue[i]));
+                        cmd.Parameters.Add(new OleDbParameter("@" + paramName[i], paramValue[i]));
                     }
                 }
 
@@ -355,7 +355,7 @@ namespace norbeNo
         /// Only parameter setup is inside the try. ExecuteReader runs outside it, so execution
         /// errors reach the caller.
         /// </summary>
-        public OleDbDataReader GetReader(string[] parmaName, string[] parmaValue, string StoredProcedureName)
+        public OleDbDataReader GetReader(string[] paramName, string[] paramValue, string StoredProcedureName)
         {
             OleDbCommand command = new OleDbCommand();
             
@@ -365,11 +365,11 @@ namespace norbeNo
                 command.CommandText = StoredProcedureName;
                 command.CommandType = CommandType.StoredProcedure;
 
-                if (parmaName.Length > 0 && parmaName.Length == parmaValue.Length)
+                if (paramName.Length > 0 && paramName.Length == paramValue.Length)
                 {
-                    for (int i = 0; i < parmaName.Length; i++)
+                    for (int i = 0; i < paramName.Length; i++)
                     {
-                        command.Parameters.Add(new OleDbParameter("@" + parmaName[i], parmaValue[i]));
+                        command.Parameters.Add(new OleDbParameter("@" + paramName[i], paramValue[i]));
                     }
                 }
                 
